@@ -1,4 +1,4 @@
-// The start, in place of Unity's editor: builds the scene and runs a frame per line typed.
+// The start, in place of Unity's editor.
 using UnityEngine;
 
 Type[] ball = [typeof(Rigidbody), typeof(Collider)];

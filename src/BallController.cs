@@ -21,7 +21,7 @@ if (!throwing) {
 if (Input.GetButton ("Fire1") == true) {
 	
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
-				if (Physics.Raycast (ray, out hit)) {
+				if (Physics.Raycast (ray, out hit) && hit.collider.GetComponent<Rigidbody>() != null) {
 			vectorr = new Vector3(cursorlook.transform.position.x,cursorlook.transform.position.y, cursorlook.transform.position.z);
 			
 					hit.collider.transform.position = vectorr;
