@@ -34,9 +34,9 @@ if (Input.GetButton ("Fire1") == true) {
 			} else if (memoryobject != null) {
 				memoryobject.transform.parent = null;
 				Vector3 c = transform.position;
-				float hitx = (float)c.x - (float)lastvector.x;
-				float hity = (float)c.y - (float)lastvector.y;
-				float hitz = (float)c.z - (float)lastvector.z;
+				float hitx = c.x - lastvector.x;
+				float hity = c.y - lastvector.y;
+				float hitz = c.z - lastvector.z;
 				lastvector = transform.position;
 				Vector3 aftervector = new Vector3 (hitx, hity, hitz);
 				if (memoryobject.GetComponent<Rigidbody>() != null) {
